@@ -1,0 +1,10 @@
+using System;
+
+namespace Scribd.Net
+{
+    public enum AccessTypes
+    {
+        Public,
+        Private
+    }
+}
