@@ -63,7 +63,7 @@ namespace Scribd.Net.Word
             InitializeComponent();
 
             // NewDocuments, Saved and Uploaded are static events, so each control created adds its
-            // own handlers and stays referenced by them.
+            // own handlers, and Dispose takes them off again.
             Manager.NewDocuments += new EventHandler(Manager_NewDocuments);
 
             //--instantiate object
@@ -332,6 +332,12 @@ namespace Scribd.Net.Word
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                Manager.NewDocuments -= new EventHandler(Manager_NewDocuments);
+                Document.Saved -= new EventHandler<DocumentEventArgs>(Document_Saved);
+                Document.Uploaded -= new EventHandler<DocumentEventArgs>(Document_Uploaded);
             }
             base.Dispose(disposing);
         }
