@@ -305,7 +305,7 @@ namespace Scribd.Net.Word
                     // The item is matched against Service.User.Documents, not rebuilt from the
                     // row, so a document missing from that list gives null even though a row is
                     // selected.
-                    if (null != item) return Service.User.Documents.Find(delegate(Document _temp) { return _temp.DocumentId == int.Parse(item.Tag.ToString()); });
+                    if (null != item) return Service.User.Documents.Find(delegate(Document document) { return document.DocumentId == int.Parse(item.Tag.ToString()); });
                 }
 
                 return null;
