@@ -17,9 +17,9 @@ namespace Scribd.Net.Word
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton refreshToolStripButton;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton viewDocumentToolStripButton;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem getConversionStatusToolStripMenuItem;
@@ -121,12 +121,12 @@ namespace Scribd.Net.Word
         #endregion
 
         #region "Event Handlers"
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void refreshToolStripButton_Click(object sender, EventArgs e)
         {
             Reload();
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void viewDocumentToolStripButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -323,7 +323,7 @@ namespace Scribd.Net.Word
         {
             // Reuses the toolbar handler so the menu item and the button open documents the same
             // way.
-            toolStripButton2_Click(sender, e);
+            viewDocumentToolStripButton_Click(sender, e);
         }
 
         #region "Designer"
@@ -368,9 +368,9 @@ namespace Scribd.Net.Word
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.deleteDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.refreshToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.viewDocumentToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
@@ -559,37 +559,37 @@ namespace Scribd.Net.Word
             // 
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButton1,
+            this.refreshToolStripButton,
             this.toolStripSeparator1,
-            this.toolStripButton2});
+            this.viewDocumentToolStripButton});
             this.toolStrip1.Location = new System.Drawing.Point(3, 3);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(265, 25);
             this.toolStrip1.TabIndex = 0;
             this.toolStrip1.Text = "Scribd Documents Toolbar";
             // 
-            // toolStripButton1
+            // refreshToolStripButton
             // 
-            this.toolStripButton1.Image = global::Scribd.Net.Word.Properties.Resources.ni0054_16;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(66, 22);
-            this.toolStripButton1.Text = "Refresh";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.refreshToolStripButton.Image = global::Scribd.Net.Word.Properties.Resources.ni0054_16;
+            this.refreshToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.refreshToolStripButton.Name = "refreshToolStripButton";
+            this.refreshToolStripButton.Size = new System.Drawing.Size(66, 22);
+            this.refreshToolStripButton.Text = "Refresh";
+            this.refreshToolStripButton.Click += new System.EventHandler(this.refreshToolStripButton_Click);
             // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButton2
+            // viewDocumentToolStripButton
             // 
-            this.toolStripButton2.Image = global::Scribd.Net.Word.Properties.Resources.scribd_32;
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(111, 22);
-            this.toolStripButton2.Text = "View Document";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.viewDocumentToolStripButton.Image = global::Scribd.Net.Word.Properties.Resources.scribd_32;
+            this.viewDocumentToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.viewDocumentToolStripButton.Name = "viewDocumentToolStripButton";
+            this.viewDocumentToolStripButton.Size = new System.Drawing.Size(111, 22);
+            this.viewDocumentToolStripButton.Text = "View Document";
+            this.viewDocumentToolStripButton.Click += new System.EventHandler(this.viewDocumentToolStripButton_Click);
             // 
             // ScribdDocumentListControl
             // 

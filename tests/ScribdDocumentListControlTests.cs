@@ -61,7 +61,7 @@ namespace Scribd.Net.Word
         public void RefreshShowsChangesMadeOnTheService()
         {
             Post("docs.delete", "103");
-            Click("toolStripButton1", DialogResult.OK);
+            Click("refreshToolStripButton", DialogResult.OK);
             Assert.Equal(2, _list.Items.Count);
             Assert.Null(Row("Reading List"));
         }
@@ -78,7 +78,7 @@ namespace Scribd.Net.Word
             try
             {
                 Select("Quarterly Report");
-                Click("toolStripButton2", DialogResult.OK);
+                Click("viewDocumentToolStripButton", DialogResult.OK);
                 Select("Draft Proposal");
                 Click("viewDocumentToolStripMenuItem", DialogResult.OK);
                 Assert.True(Opened(publicPath));
@@ -145,7 +145,7 @@ namespace Scribd.Net.Word
         public void WithNoRowSelectedTheActionsDoNothing()
         {
             string before = Post("docs.getList", null);
-            foreach (string item in new string[] { "toolStripButton2", "viewDocumentToolStripMenuItem", "getConversionStatusToolStripMenuItem", "toPrivateToolStripMenuItem", "copyrightToolStripMenuItem", "deleteDocumentToolStripMenuItem" })
+            foreach (string item in new string[] { "viewDocumentToolStripButton", "viewDocumentToolStripMenuItem", "getConversionStatusToolStripMenuItem", "toPrivateToolStripMenuItem", "copyrightToolStripMenuItem", "deleteDocumentToolStripMenuItem" })
             {
                 Assert.Null(Click(item, DialogResult.Yes));
             }
